@@ -18,19 +18,25 @@ public class Tests
 
 	static T Script<T> (string nombre) => GameObject.Find (nombre).GetComponent<T> ();
 
+	// Nothing asked for in the first seconds, then the scene, and never again.
+	static void PideUnaVez (int antes, int despues, string escena)
+	{
+		Program.Esperar (antes);
+		Assert.Null (Engine.scene);
+		Program.Esperar (despues);
+		Assert.Equal (escena, Engine.scene);
+		Engine.scene = null;
+		Program.Esperar (1);
+		Assert.Null (Engine.scene);
+	}
+
 	[Fact]
 	public void SplashAnimatesThenLoadsMenuOnce ()
 	{
 		LogoScript logo = Program.Logo ();
 		logo.AnimarTexto ();
 		Assert.True (logo.animacionTexto.GetBool ("Iniciar") && logo.audioSonido.isPlaying);
-		Program.Esperar (2);
-		Assert.Null (Engine.scene);
-		Program.Esperar (2);
-		Assert.Equal ("Menu", Engine.scene);
-		Engine.scene = null;
-		Program.Esperar (1);
-		Assert.Null (Engine.scene);
+		PideUnaVez (2, 2, "Menu");
 	}
 
 	[Fact]
@@ -109,13 +115,7 @@ public class Tests
 	public void GameSceneIsAskedForOnceAfterTwoSeconds ()
 	{
 		Program.Clic ("Menu.ComenzarJuego");
-		Program.Esperar (1);
-		Assert.Null (Engine.scene);
-		Program.Esperar (1);
-		Assert.Equal ("EscenaJuego", Engine.scene);
-		Engine.scene = null;
-		Program.Esperar (1);
-		Assert.Null (Engine.scene);
+		PideUnaVez (1, 1, "EscenaJuego");
 	}
 
 	[Fact]
