@@ -2,13 +2,13 @@ using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 
+/// <summary>
+/// Main menu buttons: exit confirmation, store links, achievements, leaderboard and a delayed
+/// start of the game.
+/// </summary>
 public class ManejadorBotoneMenuScript : MonoBehaviour
 {
   
-    /// <summary>
-    /// Main menu buttons: exit confirmation, store links, achievements, leaderboard and a delayed
-    /// start of the game.
-    /// </summary>
     public RectTransform panelSalir;
 
     private float tiempoTranscurrido;
